@@ -12,8 +12,7 @@ namespace PasslibNet
         /// <returns>hash in ModularCryptFormat</returns>
         public static string Encrypt(string secret)
         {   
-            var passlib = new Sha512();
-            return passlib.Encrypt(secret);
+            return new Sha512().Encrypt(secret);
         }
 
         /// <summary>

@@ -36,8 +36,7 @@ namespace PasslibNet.Utils
 
         public static string GenerateBase64String(int bytelen = 8)
         {
-            var data = GenerateBytes(bytelen);
-            return Convert.ToBase64String(data);
+            return Convert.ToBase64String(GenerateBytes(bytelen));
         }
     }
 }
