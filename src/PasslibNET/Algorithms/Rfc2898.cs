@@ -15,7 +15,7 @@ namespace PasslibNet.Algorithms
 
         public override string Genhash(string secret)
         {
-            byte[] baSalt = System.Text.Encoding.Unicode.GetBytes(Salt);
+            byte[] baSalt = Encoding.Unicode.GetBytes(Salt);
             var rfc2898 = new Rfc2898DeriveBytes(secret, baSalt, Rounds);
 
 

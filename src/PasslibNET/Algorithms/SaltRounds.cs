@@ -23,7 +23,7 @@ namespace PasslibNet.Algorithms
             }
             catch (FormatException)
             {
-                Salt = Convert.ToBase64String((System.Text.Encoding.Unicode.GetBytes(salt)));
+                Salt = Convert.ToBase64String(System.Text.Encoding.Unicode.GetBytes(salt));
             }
             catch (ArgumentNullException)
             {

@@ -17,7 +17,7 @@ namespace PasslibNet.Algorithms
         {
             string salted = Salt + secret;
             var hash = new SHA512Managed();
-            var output = hash.ComputeHash(System.Text.Encoding.UTF8.GetBytes(salted));
+            var output = hash.ComputeHash(Encoding.UTF8.GetBytes(salted));
             for (int i = 0; i < Rounds; i++)
             {
                 output = hash.ComputeHash(output);
